@@ -45,12 +45,9 @@ public class GameControl : MonoBehaviour
       minusText.SetBool("-1Show", false);
     }
 
-    /// <summary>
-    /// Each call schedules its own hide, so a second call within 0.5 s is cut short by the earlier
-    /// call's hide.
-    /// </summary>
     public void ShowMinus()
     {
+      CancelInvoke("OffMinusText");
       Invoke("OffMinusText", 0.5f);
       minusText.SetBool("-1Show", true);
     }
@@ -89,8 +86,7 @@ public class GameControl : MonoBehaviour
       // The player appears 1 s after the menu animations start.
       Invoke("ShowPlayer", 1f);
       scoreAnim.SetBool("Score", true);
-      // Coroutines are started by name and loop forever, so each call to this method adds another
-      // set of spawners.
+      StopAllCoroutines();
       StartCoroutine("ObjectLeft");
       StartCoroutine("ObjectRight");
       StartCoroutine("ObjectUp");
